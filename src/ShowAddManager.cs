@@ -12,7 +12,7 @@ public class ShowAddManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The panel is only opened here. Closing does nothing at present.
+	/// Opens the ad panel; CloseJunpinDonutsAdd closes it.
 	/// </summary>
 	public void ShowJumpinDonutsAdd()
     {
@@ -24,5 +24,9 @@ public class ShowAddManager : MonoBehaviour {
 
     public void CloseJunpinDonutsAdd()
     {
+        if(jumpinDonutsAdd.activeSelf)
+        {
+            jumpinDonutsAdd.SetActive(false);
+        }
     }
 }
