@@ -82,6 +82,15 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// Takes a built object out of the scene: a prefab asset that Instantiate copies.
+        /// </summary>
+        public static GameObject Prefab(GameObject go)
+        {
+            roots.Remove(go.transform);
+            return go;
+        }
+
         internal static void Awaken(GameObject go)
         {
             if (loading || !go.activeInHierarchy)

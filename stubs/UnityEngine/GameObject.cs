@@ -69,7 +69,12 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T();
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(System.Type componentType)
+        {
+            Component component = (Component)System.Activator.CreateInstance(componentType);
             component.gameObject = this;
             components.Add(component);
             if (activeInHierarchy)
@@ -89,6 +94,11 @@ namespace UnityEngine
                 }
             }
             return default(T);
+        }
+
+        public T[] GetComponents<T>()
+        {
+            return components.FindAll(c => c is T && !c.pendingDestroy).ConvertAll(c => (T)(object)c).ToArray();
         }
 
         public T GetComponentInChildren<T>()
