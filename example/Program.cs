@@ -120,11 +120,19 @@ public static class Program
     }
 
     /// <summary>
-    /// The ball meets the first active object of that name whose collider is on: a trigger is
-    /// entered, a solid collider is hit. Both sides' scripts get the message.
+    /// The ball meets the first active object of that name whose collider is on (or the Nth, for
+    /// "touch NAME N"): a trigger is entered, a solid collider is hit. Both sides' scripts get the
+    /// message.
     /// </summary>
-    static void Touch(string name)
+    static void Touch(string argument)
     {
+        string[] words = argument.Split(' ');
+        string name = argument;
+        int number = 1;
+        if (words.Length > 1 && int.TryParse(words[words.Length - 1], out number))
+        {
+            name = argument.Substring(0, argument.LastIndexOf(' '));
+        }
         BallManager ball = UnityEngine.Object.FindObjectOfType<BallManager>();
         if (ball == null)
         {
@@ -132,7 +140,8 @@ public static class Program
             return;
         }
         Collider2D ballCollider = ball.GetComponent<Collider2D>();
-        Transform found = Engine.AllTransforms().Find(t => t.gameObject.name == name && t.gameObject.activeInHierarchy && t.gameObject.GetComponent<Collider2D>() != null && t.gameObject.GetComponent<Collider2D>().enabled);
+        List<Transform> touchable = Engine.AllTransforms().FindAll(t => t.gameObject.name == name && t.gameObject.activeInHierarchy && t.gameObject.GetComponent<Collider2D>() != null && t.gameObject.GetComponent<Collider2D>().enabled);
+        Transform found = number >= 1 && number <= touchable.Count ? touchable[number - 1] : null;
         if (found == null)
         {
             Console.WriteLine("nothing named " + name + " can be touched");

@@ -37,7 +37,7 @@ public static class Scenes
             ballIcon.ballSprites[i] = new Sprite("Ball" + i);
         }
         GameObject title = Make("Title", null);
-        Make("TitleImage", title, typeof(Image));
+        Make("TitleImage", title, typeof(Image)).GetComponent<Image>().color = new Color(1f, 1f, 1f, 0.5f);
         GodModeToggle godMode = Make("GodModeTitle", title, typeof(Image), typeof(GodModeToggle)).GetComponent<GodModeToggle>();
         Wire(godMode.gameObject, godMode.ToggleGodMode);
         GameObject play = Make("PlayButton", null, typeof(PlayButton), typeof(AnalisisPlayMode));
