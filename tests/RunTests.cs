@@ -193,7 +193,8 @@ public class RunTests : GameTest
     [Fact]
     public void ExtraBallShowsTheAdAndContinueRollsTheStarsBack()
     {
-        Play("click PlayButton", "click TapToStartButton", "touch Star", "touch ScoringMarker");
+        Play("click PlayButton", "click TapToStartButton", "touch StartToFollowTrigger", "touch Star", "touch ScoringMarker");
+        Assert.True(Object.FindObjectOfType<StartToFollowTriggerManager>().canStartFollowing);
         Die();
         Assert.Equal(10f, Data.totalStarScore);
         Assert.Contains("analytics: OnPressingExtraBall extra_ball_with_score=1", Play("click ExtraBallButton"));
@@ -210,6 +211,7 @@ public class RunTests : GameTest
         Assert.False(Score.gameOver);
         Assert.True(GameObject.Find("Ball").GetComponent<SpriteRenderer>().enabled);
         Assert.True(GameObject.Find("Ball").GetComponent<Collider2D>().enabled);
+        Assert.True(GameObject.Find("StartToFollowTrigger").GetComponent<Collider2D>().enabled);
         Assert.Equal(1f, Time.timeScale);
     }
 
