@@ -121,7 +121,7 @@ namespace UnityEngine
                     {
                         field.SetValue(component, mapped);
                     }
-                    else if (value is Object[] array && array.GetType().GetElementType() != null)
+                    else if (value is Object[] array)
                     {
                         Object[] remapped = (Object[])array.Clone();
                         for (int i = 0; i < remapped.Length; i++)

@@ -10,11 +10,6 @@ namespace UnityEngine
             get { return Engine.FrameLength * timeScale; }
         }
 
-        public static float time
-        {
-            get { return (float)Engine.clock; }
-        }
-
         public static float realtimeSinceStartup
         {
             get { return (float)Engine.realClock; }
