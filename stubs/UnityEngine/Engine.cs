@@ -296,9 +296,13 @@ namespace UnityEngine
         /// </summary>
         public static void Reset()
         {
-            foreach (Transform t in AllTransforms())
+            foreach (Transform root in persistent.ToArray())
             {
-                t.gameObject.MarkDestroyed();
+                root.gameObject.MarkDestroyed();
+            }
+            foreach (Transform root in roots)
+            {
+                root.gameObject.MarkDestroyed();
             }
             roots.Clear();
             persistent.Clear();
