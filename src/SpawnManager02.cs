@@ -25,10 +25,40 @@ public class SpawnManager02 : MonoBehaviour {
     // The newest flipper set, the initial flippers until the first set is spawned
     Transform lastFlippersTrans;
 
+    // The sets passed that a new set was spawned for
+    float flippersSpawnedForPassed;
+
+    GameOverMarker myGameOverMarker;
+
     private void Awake()
     {
         // Looked up in Awake, because ScoreManager spawns the first sets in its Start.
         lastFlippersTrans = GameObject.FindGameObjectWithTag("InitialFlippers").transform;
+    }
+
+    private void Start()
+    {
+        // The same marker that ScoreManager finds and switches on once the first sets are spawned.
+        myGameOverMarker = FindObjectOfType<GameOverMarker>();
+    }
+
+    private void Update()
+    {
+        // Each set passed spawns one more set above the newest, with a star or a timed star at even
+        // odds as in ScoreManager.FirstFlippersSpawn, so the column stays five sets ahead.
+        while (myGameOverMarker.spawnwerActivated && flippersSpawnedForPassed < ScoreManager.scoreManagerInstance.flippersPassed)
+        {
+            flippersSpawnedForPassed++;
+            SpawnFirstFlippers();
+            if (Random.Range(1, 3) == 1)
+            {
+                SpawnStars();
+            }
+            else
+            {
+                SpawnTimedStars();
+            }
+        }
     }
 
     public void SpawnFirstFlippers()

@@ -38,22 +38,33 @@ public class RunTests : GameTest
         Assert.Contains("sound: scorePoints", Play("touch ScoringMarker"));
         Assert.Equal(1f, Score.score);
         Assert.Equal("1", Text("ScoreText"));
-        Assert.Equal(4, System.Array.FindAll(Object.FindObjectsOfType<ScoringMarker>(), m => m.gameObject.activeInHierarchy).Length);
+        FlippersDetector[] sets = Object.FindObjectsOfType<FlippersDetector>();
+        Assert.Equal(6, sets.Length);
+        Assert.Equal(24f, sets[5].transform.parent.position.y);
+    }
+
+    string PassSets(int count)
+    {
+        string output = string.Empty;
+        for (int i = 0; i < count; i++)
+        {
+            output += Play("touch ScoringMarker");
+        }
+        return output;
     }
 
     [Fact]
     public void ScoreAchievementsFireOnceAcrossRuns()
     {
         Play("click PlayButton", "click TapToStartButton");
-        Score.score = 9f;
-        Assert.Contains("achievement: achievementClimbingTo10", Play("touch ScoringMarker"));
-        Score.score = 29f;
-        Assert.Contains("achievement: achievementOver30", Play("touch ScoringMarker"));
+        string output = PassSets(10);
+        Assert.Equal("10", Text("ScoreText"));
+        Assert.Single(output.Split('\n'), line => line.Contains("achievementClimbingTo10"));
         Assert.Contains("firstTimeLevel10=0", Saved);
+        Assert.Contains("achievement: achievementOver30", PassSets(20));
         Die();
         Play("click ReplayButton", "click TapToStartButton");
-        Score.score = 9f;
-        Assert.DoesNotContain("achievement", Play("touch ScoringMarker"));
+        Assert.DoesNotContain("achievement", PassSets(10));
     }
 
     [Fact]
@@ -128,6 +139,7 @@ public class RunTests : GameTest
         Assert.All(icons.jackpotIcons, icon => Assert.False(icon.enabled));
         Assert.False(Object.FindObjectOfType<SpawnManager02>().jackpotSpawned);
         Assert.Contains("nothing named", Play("touch JackpotPickUp1"));
+        Assert.DoesNotContain("nothing named", Play("touch ScoringMarker", "touch JackpotPickUp1"));
     }
 
     [Fact]
