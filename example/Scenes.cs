@@ -137,8 +137,10 @@ public static class Scenes
             Make("JackpotIcon" + i, jackpotIcons, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().enabled = false;
         }
 
+        // Each tap button hides itself on its tap, next to its script call.
         GameObject tapToStart = Make("TapToStartButton", null);
         Wire(tapToStart, score.StartGame);
+        Wire(tapToStart, () => tapToStart.SetActive(false));
 
         Make("GameplayMenusManager", null, typeof(GameplayMenusManager));
 
@@ -164,7 +166,9 @@ public static class Scenes
         offer.wheelOfFortunePanel = Make("WheelOfFortunePanel", score.gameOverMenu, typeof(EnableWheelButton));
         WheelButton("WheelOfFortuneButton", offer.wheelOfFortunePanel);
 
-        Wire(Make("TapToContinueButton", null, typeof(TapToConitueButtonRef)), score.ContinueGame);
+        GameObject tapToContinue = Make("TapToContinueButton", null, typeof(TapToConitueButtonRef));
+        Wire(tapToContinue, score.ContinueGame);
+        Wire(tapToContinue, () => tapToContinue.SetActive(false));
         Make("WheelOfFortuneGroup", null, typeof(WheelOfFortuneGroupRef), typeof(GeneralWheelOfFortuneSound));
 
         showAdd.jumpinDonutsAdd = Make("JumpinDonutsAdd", null, typeof(CloseAdButton));

@@ -29,6 +29,7 @@ public class RunTests : GameTest
         Assert.Contains("animation: Ball StartBall", Play("click TapToStartButton"));
         Assert.Equal(1f, Time.timeScale);
         Assert.True(Score.gameStart);
+        Assert.False(Shown("TapToStartButton"));
     }
 
     [Fact]
@@ -225,6 +226,9 @@ public class RunTests : GameTest
         Assert.True(GameObject.Find("Ball").GetComponent<Collider2D>().enabled);
         Assert.True(GameObject.Find("StartToFollowTrigger").GetComponent<Collider2D>().enabled);
         Assert.Equal(1f, Time.timeScale);
+        Assert.False(Shown("TapToContinueButton"));
+        Die();
+        Assert.Contains("button TapToContinueButton is hidden", Play("click TapToContinueButton"));
     }
 
     [Fact]
