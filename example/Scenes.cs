@@ -43,7 +43,8 @@ public static class Scenes
         GameObject play = Make("PlayButton", null, typeof(PlayButton), typeof(AnalisisPlayMode));
         Wire(play, play.GetComponent<PlayButton>().PlayGame);
         Wire(play, play.GetComponent<AnalisisPlayMode>().AnalisisPlayButton);
-        LevelButton("TimeAttackButton", null, "TimeAttackMode");
+        PlayModeToggle playMode = Make("PlayModeToggle", null, typeof(PlayModeToggle)).GetComponent<PlayModeToggle>();
+        Wire(playMode.gameObject, playMode.TogglePlayMode);
         AnalisisBallShop shop = LevelButton("ShopButton", null, "BallShop").AddComponent<AnalisisBallShop>();
         Wire(shop.gameObject, shop.AnalisisBallShopButton);
         HelpButton help = Make("HelpButton", null, typeof(HelpButton)).GetComponent<HelpButton>();

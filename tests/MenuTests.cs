@@ -31,17 +31,15 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void PlayLoadsTheModeOfTheClassicFlag()
+    public void PlayLoadsTheModeThatTheToggleChose()
     {
-        string output = Play("click PlayButton");
+        string output = Play("click PlayModeToggle", "click PlayButton");
         Assert.Contains("sound: menuButtonPress", output);
-        Assert.Contains("analytics: OnPressingPlay playing_classic_mode=True", output);
-        Assert.Equal("NormalMode", SceneManager.GetActiveScene().name);
-
-        Play("load MainMenu");
-        SessionGameData.sessionGameDataInstance.tooglePlayModeClassicMode = false;
-        Assert.Contains("playing_classic_mode=False", Play("click PlayButton"));
+        Assert.Contains("analytics: OnPressingPlay playing_classic_mode=False", output);
         Assert.Equal("TimeAttackMode", SceneManager.GetActiveScene().name);
+
+        Assert.Contains("playing_classic_mode=True", Play("load MainMenu", "click PlayModeToggle", "click PlayButton"));
+        Assert.Equal("NormalMode", SceneManager.GetActiveScene().name);
     }
 
     [Fact]
@@ -89,7 +87,7 @@ public class MenuTests : GameTest
         Assert.Contains("sound: menuButtonPress", Play("click BackButton"));
         Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 
-        Play("click TimeAttackButton");
+        Play("click PlayModeToggle", "click PlayButton");
         Assert.Equal("TimeAttackMode", SceneManager.GetActiveScene().name);
         Play("click TapToStartButton");
         Die();

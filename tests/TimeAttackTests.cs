@@ -12,7 +12,7 @@ public class TimeAttackTests : GameTest
     [Fact]
     public void TheClockCountsDownWithTheVoiceAndEndsTheRun()
     {
-        Play("load TimeAttackMode");
+        Play("click PlayModeToggle", "click PlayButton");
         Assert.True(Shown("TimeAttackPanel"));
         Assert.Equal("30", GameObject.Find("TimeAttackTimeText").GetComponent<Text>().text);
         Play("wait 2");
@@ -64,6 +64,18 @@ public class TimeAttackTests : GameTest
         Assert.True(Score.gameOver);
         Assert.False(Clock.runTimeAttackTimerFunction);
         Assert.Equal("TIME ATTACK BEST: 0", GameObject.Find("BestText").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void ContinueAndReplayPlayTheTimeAttackSoundtrack()
+    {
+        Play("click PlayModeToggle", "click PlayButton", "click TapToStartButton", "wait 5");
+        Die();
+        string output = Play("click ExtraBallButton", "click CloseAdButton", "click TapToContinueButton");
+        Assert.Contains("music: soundtrackTimeAttack", output);
+        Assert.InRange(Clock.timeAttackTime, 29.9f, 30f);
+        Die();
+        Assert.Contains("music: soundtrackTimeAttack", Play("click ReplayButton"));
     }
 
     [Fact]
