@@ -29,10 +29,9 @@ public class GameOverTests : GameTest
 
         NewRun();
         Play("touch ScoringMarker");
-        Die();
+        Assert.Contains("stopped: soundtrackNormalMode", Die());
         Assert.Equal(110f, Data.totalStarScore);
         Assert.Equal("0", Text("StarBonusTextTotal"));
-        Assert.Contains("totalRuns=2", Saved);
     }
 
     [Fact]

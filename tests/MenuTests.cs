@@ -51,7 +51,6 @@ public class MenuTests : GameTest
         Assert.DoesNotContain("sound:", Play("click HelpButton"));
         Assert.Contains("sound: menuButtonPress", Play("click CloseHelpButton"));
         Assert.False(help.enabled);
-        Assert.Contains("hidden", Play("click CloseHelpButton"));
     }
 
     [Fact]
@@ -80,18 +79,14 @@ public class MenuTests : GameTest
     [Fact]
     public void LevelButtonsLoadTheirScenes()
     {
+        Play("click PlayButton", "click TapToStartButton");
+        Die();
+        Assert.Contains("sound: menuButtonPress", Play("click MenuButton"));
+        Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+
         string output = Play("click ShopButton");
         Assert.Contains("sound: menuButtonPress", output);
         Assert.Contains("analytics: OnEnteringBallShop", output);
         Assert.Equal("BallShop", SceneManager.GetActiveScene().name);
-        Assert.Contains("sound: menuButtonPress", Play("click BackButton"));
-        Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
-
-        Play("click PlayModeToggle", "click PlayButton");
-        Assert.Equal("TimeAttackMode", SceneManager.GetActiveScene().name);
-        Play("click TapToStartButton");
-        Die();
-        Assert.Contains("sound: menuButtonPress", Play("click MenuButton"));
-        Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
     }
 }

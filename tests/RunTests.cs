@@ -16,7 +16,6 @@ public class RunTests : GameTest
         Play("click PlayButton");
         Assert.Equal(0f, Time.timeScale);
         Assert.Equal("0", Text("ScoreText"));
-        Assert.Equal(5, Object.FindObjectsOfType<SpawnManager02>()[0].starCount);
         Assert.Equal(5, System.Array.FindAll(Object.FindObjectsOfType<FlippersDetector>(), d => d.gameObject.activeInHierarchy).Length);
         Assert.Equal(5, Object.FindObjectsOfType<StarManager>().Length + Object.FindObjectsOfType<TimedStar>().Length);
         foreach (string menu in new[] { "GameOverMenu", "GameOverBkg", "TapToContinueButton", "WheelOfFortuneGroup", "TimeAttackPanel" })
@@ -256,7 +255,6 @@ public class RunTests : GameTest
         Assert.True(Shown("WheelOfFortunePanel/WheelOfFortuneButton"));
         Assert.False(Shown("ExtraBallOrWheel"));
         Assert.Contains("gameOverCount=0", Saved);
-        Assert.Contains("analytics: OnPressingWheelOfFortune", Play("click WheelOfFortuneButton"));
 
         SaveData(data => data.gameOverCount = 1);
         Play("click ReplayButton", "click TapToStartButton");

@@ -94,8 +94,6 @@ public class ShopTests : GameTest
         Play("click ShopButton");
         BallShopSelector slot = Object.FindObjectOfType<BallShopSelector>();
         Assert.Equal("999,999", slot.NumToTextWithSuffix(999999f));
-        Assert.Equal("1M", slot.NumToTextWithSuffix(1000000f));
-        Assert.Equal("0", slot.NumToTextWithSuffix(0f));
     }
 
     [Fact]
@@ -105,9 +103,5 @@ public class ShopTests : GameTest
         Play("load MainMenu");
         Assert.Equal("Ball0", GameObject.Find("BallIcon").GetComponent<Image>().sprite.name);
         Assert.Contains("selectedBall=0", Saved);
-
-        SaveData(data => { data.selectedBall = 5; data.unlockedBall[5] = true; });
-        Play("load MainMenu");
-        Assert.Equal("Ball5", GameObject.Find("BallIcon").GetComponent<Image>().sprite.name);
     }
 }

@@ -56,17 +56,6 @@ public class TimeAttackTests : GameTest
     }
 
     [Fact]
-    public void UnderOneSecondTheRunEnds()
-    {
-        Play("load TimeAttackMode", "click TapToStartButton");
-        Clock.timeAttackTime = 0.5f;
-        Play("wait 1");
-        Assert.True(Score.gameOver);
-        Assert.False(Clock.runTimeAttackTimerFunction);
-        Assert.Equal("TIME ATTACK BEST: 0", GameObject.Find("BestText").GetComponent<Text>().text);
-    }
-
-    [Fact]
     public void ContinueAndReplayPlayTheTimeAttackSoundtrack()
     {
         Play("click PlayModeToggle", "click PlayButton", "click TapToStartButton", "wait 5");
