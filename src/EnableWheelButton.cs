@@ -10,7 +10,7 @@ public class EnableWheelButton : MonoBehaviour {
     private void Awake()
     {
         // Runs in Awake, so the button is hidden before any Start runs.
-        wheelButton = FindObjectOfType<WheelButton>().gameObject; 
+        wheelButton = FindObjectOfType<WheelButton>(true).gameObject; 
         wheelButton.SetActive(false);
     }
 

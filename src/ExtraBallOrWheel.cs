@@ -11,7 +11,7 @@ public class ExtraBallOrWheel : MonoBehaviour {
 
     private ScoreManager myScoreManager;
 
-	private void Awake ()
+	private void OnEnable ()
     {
 		myScoreManager = FindObjectOfType<ScoreManager> ();
 

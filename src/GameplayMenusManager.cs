@@ -15,7 +15,7 @@ public class GameplayMenusManager : MonoBehaviour {
         gameOverBkg.SetActive(false);
         tapToContinueButton = FindObjectOfType<TapToConitueButtonRef>().gameObject;
         tapToContinueButton.SetActive(false);
-        wheelButtonPanel = FindObjectOfType<WheelButton>().gameObject;
+        wheelButtonPanel = FindObjectOfType<WheelButton>(true).gameObject;
         wheelButtonPanel.SetActive(false);
         extraBallPanel = FindObjectOfType<ExtraBallPanelRef>().gameObject;
         extraBallPanel.SetActive(false);

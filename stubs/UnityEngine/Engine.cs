@@ -91,7 +91,11 @@ namespace UnityEngine
             return go;
         }
 
-        internal static void Awaken(GameObject go)
+        /// <summary>
+        /// Awake once, then OnEnable; reenabling, an object that comes back into the hierarchy
+        /// gets OnEnable again.
+        /// </summary>
+        internal static void Awaken(GameObject go, bool reenabling = false)
         {
             if (loading || !go.activeInHierarchy)
             {
@@ -99,15 +103,22 @@ namespace UnityEngine
             }
             foreach (Component c in go.components.ToArray())
             {
-                if (c is MonoBehaviour b && !b.awoken && go.activeInHierarchy)
+                if (c is MonoBehaviour b && (!b.awoken || reenabling) && go.activeInHierarchy)
                 {
-                    b.awoken = true;
-                    Call(b, "Awake", null);
+                    if (!b.awoken)
+                    {
+                        b.awoken = true;
+                        Call(b, "Awake", null);
+                    }
+                    if (b.enabled)
+                    {
+                        Call(b, "OnEnable", null);
+                    }
                 }
             }
             foreach (Transform child in go.transform.children.ToArray())
             {
-                Awaken(child.gameObject);
+                Awaken(child.gameObject, reenabling);
             }
         }
 

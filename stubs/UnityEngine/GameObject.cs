@@ -51,14 +51,15 @@ namespace UnityEngine
 
         /// <summary>
         /// An object made active for the first time gets its Awake now; Start waits for the next
-        /// frame.
+        /// frame. OnEnable comes each time it enters the hierarchy.
         /// </summary>
         public void SetActive(bool value)
         {
+            bool wasActive = activeInHierarchy;
             active = value;
             if (value)
             {
-                Engine.Awaken(this);
+                Engine.Awaken(this, !wasActive);
             }
         }
 

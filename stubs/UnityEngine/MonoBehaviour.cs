@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.MonoBehaviour: the base of every script, with coroutines started by
-// name or by enumerator and print. Awake, Start, Update and the contact messages are private
-// methods that the Engine stand-in finds by name.
+// name or by enumerator and print. Awake, OnEnable, Start, Update and the contact messages are
+// private methods that the Engine stand-in finds by name.
 using System.Collections;
 using System.Reflection;
 

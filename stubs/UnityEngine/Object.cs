@@ -48,6 +48,27 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>
+        /// With includeInactive, an inactive object's script is returned where no active one has it.
+        /// </summary>
+        public static T FindObjectOfType<T>(bool includeInactive) where T : Object
+        {
+            T found = FindObjectOfType<T>();
+            if (found != null || !includeInactive)
+            {
+                return found;
+            }
+            foreach (Transform t in Engine.AllTransforms())
+            {
+                found = t.gameObject.GetComponent<T>();
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             return new List<T>(Engine.Find<T>()).ToArray();
