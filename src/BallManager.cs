@@ -196,7 +196,7 @@ public class BallManager : MonoBehaviour
         }
 
         // Get a Reference to the Ball Filler SpriteRenderer
-        ballFillerRenderer = gameObject.GetComponentInChildren<SpriteRenderer>();
+        ballFillerRenderer = gameObject.GetComponentInChildren<BallFillerColor>().GetComponent<SpriteRenderer>();
 
         // Enable the Ball Filler Renderer
         if (ballFillerRenderer.enabled == false)
@@ -599,16 +599,16 @@ public class BallManager : MonoBehaviour
                 myTimeAttackManager.timeAttackTime += 5;
             }
 
-            // Update Personal Record if Time is greater than the current record
-            if (myTimeAttackManager.timeAttackTime > myTimeAttackManager.timeAttackTotalTime)
-            {
-                myTimeAttackManager.timeAttackTotalTime = myTimeAttackManager.timeAttackTime;
-            }
-
             // Time Attack Timer never goes over 60 seconds
             if (myTimeAttackManager.timeAttackTime > 60)
             {
                 myTimeAttackManager.timeAttackTime = 60;
+            }
+
+            // Update Personal Record if Time is greater than the current record
+            if (myTimeAttackManager.timeAttackTime > myTimeAttackManager.timeAttackTotalTime)
+            {
+                myTimeAttackManager.timeAttackTotalTime = myTimeAttackManager.timeAttackTime;
             }
 
             // StopWatch Text Size Correction

@@ -146,7 +146,7 @@ public class ScoreManager : MonoBehaviour
         //Ball Trail Renderer
         ballTrail = ball.GetComponentInChildren<TrailRenderer>();
         //Ball Filler Sprite (empty middle sprite)
-        ballFillerRenderer = ball.GetComponentInChildren<SpriteRenderer>();
+        ballFillerRenderer = ball.GetComponentInChildren<BallFillerColor>().GetComponent<SpriteRenderer>();
         //Ball Transform
         ballTrans = ball.GetComponent<Transform>();
         gameOver = false;  //Not game over yet
@@ -595,7 +595,7 @@ public class ScoreManager : MonoBehaviour
         myStartToFollowTriggerManager.startToFollowTriggerCollider.enabled = true;
 
 
-        if (!myGameplayMenusManager.gameOverPanel.activeSelf)
+        if (myGameplayMenusManager.gameOverPanel.activeSelf)
         {
             myGameplayMenusManager.gameOverPanel.SetActive(false);
         }

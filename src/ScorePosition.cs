@@ -15,7 +15,7 @@ public class ScorePosition : MonoBehaviour {
     void Start()
     {
         // This value overwrites any value set in the Inspector.
-        numberToMjultiplyByPixelHeight = 47.0f;
+        numberToMjultiplyByPixelHeight = 0.47f;
         scoreGroupTrasform = gameObject.GetComponent<Transform>();
         mainCam = Camera.main;
         scoreGroupPos = mainCam.ScreenToWorldPoint(new Vector3(mainCam.pixelWidth * 0.5f, mainCam.pixelHeight * numberToMjultiplyByPixelHeight, mainCam.nearClipPlane));

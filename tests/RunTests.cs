@@ -24,6 +24,8 @@ public class RunTests : GameTest
         }
         BkgColor bkg = Camera.main.GetComponent<BkgColor>();
         Assert.Equal(bkg.bkgColors[bkg.randomBkgColor], GameObject.Find("Ball/BallFiller").GetComponent<SpriteRenderer>().color);
+        Camera cam = Camera.main;
+        Assert.InRange(GameObject.Find("ScoreGroup").transform.position.y, cam.transform.position.y - cam.orthographicSize, cam.transform.position.y + cam.orthographicSize);
 
         Assert.Contains("animation: Ball StartBall", Play("click TapToStartButton"));
         Assert.Equal(1f, Time.timeScale);
@@ -208,6 +210,7 @@ public class RunTests : GameTest
         Play("click PlayButton", "click TapToStartButton", "touch StartToFollowTrigger", "touch Star", "touch ScoringMarker");
         Assert.True(Object.FindObjectOfType<StartToFollowTriggerManager>().canStartFollowing);
         Die();
+        Assert.False(GameObject.Find("BallFiller").GetComponent<SpriteRenderer>().enabled);
         Assert.Equal(10f, Data.totalStarScore);
         Assert.Contains("analytics: OnPressingExtraBall extra_ball_with_score=1", Play("click ExtraBallButton"));
         Assert.True(Shown("JumpinDonutsAdd"));
@@ -222,6 +225,7 @@ public class RunTests : GameTest
         Assert.Equal(0f, Data.totalStarScore);
         Assert.False(Score.gameOver);
         Assert.True(GameObject.Find("Ball").GetComponent<SpriteRenderer>().enabled);
+        Assert.True(GameObject.Find("BallFiller").GetComponent<SpriteRenderer>().enabled);
         Assert.True(GameObject.Find("Ball").GetComponent<Collider2D>().enabled);
         Assert.True(GameObject.Find("StartToFollowTrigger").GetComponent<Collider2D>().enabled);
         Assert.Equal(1f, Time.timeScale);
