@@ -131,12 +131,13 @@ public class BallShopManager : MonoBehaviour {
 				Singleton<UM_GameServiceManager>.Instance.UnlockAchievement ("achievementShoppingForBalls");
 			}
 
-			// The count stops at 10. The all-balls achievement is requested on purchases made
-			// after the count has reached 10, not on the purchase that takes it to 10.
+			// The count stops at 10. The all-balls achievement is requested on the purchase that
+			// takes it to 10 and on any purchase after that.
 			if (GameDataControl.control.unlockedBallsAmount < 10) {
 				GameDataControl.control.unlockedBallsAmount++;
 				GameDataControl.control.Save ();
-			}else if (GameDataControl.control.unlockedBallsAmount == 10){
+			}
+			if (GameDataControl.control.unlockedBallsAmount == 10){
 				Singleton<UM_GameServiceManager>.Instance.UnlockAchievement ("achievementAllOfThem");
 			}
 

@@ -45,8 +45,8 @@ public class BallShopSelector : MonoBehaviour {
     {
         float displayedNum;
 
-        // Prices above 999,999 are shown in millions. For example, 2,500,000 becomes 2.5 and N0
-        // rounds it to "2M" or "3M" depending on the rounding mode.
+        // Prices above 999,999 are shown in millions, with one decimal where there is one. For
+        // example, 2,500,000 becomes "2.5M".
         if (num > 999999.0f)
         {
             displayedNum = num * 0.000001f;
@@ -58,7 +58,7 @@ public class BallShopSelector : MonoBehaviour {
             ballPriceTextSuffix = string.Empty;
         }
         
-        return displayedNum.ToString("N0") + ballPriceTextSuffix;
+        return displayedNum.ToString("#,0.#") + ballPriceTextSuffix;
 
     }
 

@@ -51,14 +51,15 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void AllBallsAchievementComesOnThePurchaseAfterTheCountReachesTen()
+    public void AllBallsAchievementComesOnThePurchaseThatTakesTheCountToTenAndAfter()
     {
         SaveData(data => { data.totalStarScore = 1000; data.unlockedBallsAmount = 9; data.firstBuy = false; });
         Play("click ShopButton", "click Ball1");
-        Assert.DoesNotContain("achievementAllOfThem", Play("click OkButton"));
+        Assert.Contains("achievement: achievementAllOfThem", Play("click OkButton"));
         Assert.Contains("unlockedBallsAmount=10", Saved);
         Play("click ShopButton", "click Ball2");
         Assert.Contains("achievement: achievementAllOfThem", Play("click OkButton"));
+        Assert.Contains("unlockedBallsAmount=10", Saved);
     }
 
     [Fact]
@@ -76,7 +77,7 @@ public class ShopTests : GameTest
         Assert.False(GameObject.Find("Ball0/Lock").GetComponent<Image>().enabled);
         Assert.True(GameObject.Find("Ball11/Lock").GetComponent<Image>().enabled);
         Assert.False(GameObject.Find("Ball0/Price").GetComponent<Text>().enabled);
-        Assert.Equal("2M", GameObject.Find("Ball11/Price").GetComponent<Text>().text);
+        Assert.Equal("2.5M", GameObject.Find("Ball11/Price").GetComponent<Text>().text);
     }
 
     [Fact]
