@@ -380,8 +380,7 @@ public class ScoreManager : MonoBehaviour
                 bestScoreText.text = "NEW CLASSIC RECORD!";
 
                 // Leaderboards take a long, so any fractional part of the score is dropped.
-                long scoreLong = (long)score;
-                UM_GameServiceManager.Instance.SubmitScore("leaderboardClassicModeRecord", scoreLong);
+                UM_GameServiceManager.Instance.SubmitScore("leaderboardClassicModeRecord", (long)score);
             }
             else
             { //othewise text is 
@@ -400,8 +399,7 @@ public class ScoreManager : MonoBehaviour
                 //Line of text
                 bestScoreText.text = "NEW TIME ATTACK RECORD!";
 
-                long scoreLong = (long)score;
-                UM_GameServiceManager.Instance.SubmitScore("leaderboardTimeAttakRecord", scoreLong);
+                UM_GameServiceManager.Instance.SubmitScore("leaderboardTimeAttakRecord", (long)score);
             }
             else
             { //othewise text is 
@@ -534,7 +532,6 @@ public class ScoreManager : MonoBehaviour
         for (int i = 0; i < 5; i++)
         {
             mySpawnManager.SpawnFirstFlippers();
-            int randonValue = UnityEngine.Random.Range(1, 101);
             int randomStarOrTimedStarSpawn = UnityEngine.Random.Range(1, 3);
             if (randomStarOrTimedStarSpawn == 1)
             {
